@@ -1,0 +1,65 @@
+using UnityEngine;
+
+/// <summary>
+/// Brain spawner alternating slow spawns (20 to 40 seconds) and fast bursts (up to 5 seconds).
+/// </summary>
+public class GeneradorCerebros : MonoBehaviour {
+	public GameObject Cerebros;
+	private float C;
+	bool GenerarLento;
+	private float ValoraleatorioL;
+	private float ValoraleatorioR;
+	private float Contador1;
+	private float Contador2;
+	// Use this for initialization
+	void Start () 
+	{
+	 GenerarLento =true;
+	 ValoraleatorioL=Random.Range(2f,4f);
+	 ValoraleatorioR =Random.Range(0f,5f);
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	 C +=1*Time.deltaTime;
+	 // Slow mode lasts the first 121 seconds; at 150 one burst spawn may fire before the cycle
+	 // resets.
+	 if (C >0 && C< 121 )
+	    {
+		 GenerarLento =true ;
+		}
+	// Resets at 150, so the check for 200 is never reached.
+	if (C >150) 
+	    {
+		GenerarLento =false ;
+		C =0;
+		}
+	if (C>200 ) 
+	    {
+		C =0;
+		}
+	 if (GenerarLento ==true )
+	    {
+		 Contador2 =0;
+		 Contador1 +=1*Time.deltaTime;
+		 if (Contador1 >ValoraleatorioL )
+		    {
+			Contador1 =0;
+			Instantiate(Cerebros);
+			ValoraleatorioL=Random.Range(20f,40f);
+			}
+		 }
+	 if (GenerarLento ==false )
+	    {
+		 Contador1=0;
+		 Contador2 +=1*Time.deltaTime;
+		 if (Contador2 >ValoraleatorioR )
+		    {
+		    Contador2 =0;
+			Instantiate(Cerebros);
+			ValoraleatorioR =Random.Range(0f,5f);
+			}
+		 }
+	}
+}
