@@ -35,7 +35,7 @@ public class VidaPersonaje : MonoBehaviour
             BarraVida barra = BarradeVidaZ.GetComponent<BarraVida>();
             barra.Vida = 3;
         }
-        if(Vida > 1.5f && Vida < 2.9f)
+        if(Vida > 1.5f && Vida < 2.5f)
         {
             BarraVida barra = BarradeVidaZ.GetComponent<BarraVida>();
             barra.Vida = 2;
