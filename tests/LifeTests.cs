@@ -10,15 +10,10 @@ public class LifeTests : Scene
 
     void Build()
     {
-        var barra = Obj("Barradevida");
-        barra.AddComponent<Animator>();
-        bar = barra.AddComponent<BarraVida>();
-        var calz = Obj("Calz");
-        calz.AddComponent<Animator>();
-        calav = calz.AddComponent<Calav>();
-        calav.Numerodevecesmuerto = calz.AddComponent<TextMesh>();
-        memory = Obj("ME").AddComponent<MEMORIA2>();
-        life = Obj("Conde", "Character").AddComponent<VidaPersonaje>();
+        life = Player();
+        bar = GameObject.Find("Barradevida").GetComponent<BarraVida>();
+        calav = GameObject.Find("Calz").GetComponent<Calav>();
+        memory = GameObject.Find("ME").GetComponent<MEMORIA2>();
         Engine.Step(0.02f);
     }
 

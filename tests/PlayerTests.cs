@@ -42,4 +42,127 @@ public class PlayerTests : Scene
         Tap(KeyCode.W);
         Assert.Equal(30, body.velocity.y);
     }
+
+    [Fact]
+    public void ButtonPlayerRunsAndStopsAndJumpsOnlyWithTheSword()
+    {
+        var (conde, body, pose) = Player<MC>();
+        var mc = conde.GetComponent<MC>();
+        mc.TeclaDactiva();
+        Engine.Step(0.02f);
+        Assert.Equal(20, body.velocity.x);
+        Assert.Equal("HachaCorriendoDerecha", pose.state);
+        mc.TeclaDactivafalso();
+        Engine.Step(0.02f);
+        Assert.Equal("HachaDerecha", pose.state);
+        Tap(KeyCode.W);
+        Assert.Equal(0, body.velocity.y);
+        Tap(KeyCode.Q);
+        Tap(KeyCode.W);
+        Assert.Equal(30, body.velocity.y);
+        Assert.Equal("EspadaBrincandoD", pose.state);
+    }
+
+    NMC TouchPlayer(out Rigidbody2D body, out Animator pose)
+    {
+        var conde = Obj("Conde", "Character");
+        body = conde.AddComponent<Rigidbody2D>();
+        pose = conde.AddComponent<Animator>();
+        conde.AddComponent<AudioSource>();
+        var nmc = conde.AddComponent<NMC>();
+        Engine.Step(0.02f);
+        return nmc;
+    }
+
+    [Fact]
+    public void TouchPlayerSprintsOnADoubleTapJumpsWithEitherWeaponSwingsAndShoots()
+    {
+        var nmc = TouchPlayer(out var body, out var pose);
+        var suelo = Obj("Suelo", "Suelo");
+        nmc.PresionandoBotonirderecha();
+        Engine.Step(0.02f);
+        Assert.Equal(20, body.velocity.x);
+        nmc.DejandodepresionarBotonirderecha();
+        Engine.Step(0.02f);
+        nmc.PresionandoBotonirderecha();
+        Engine.Step(0.02f);
+        Assert.Equal(40, body.velocity.x);
+        nmc.DejandodepresionarBotonirderecha();
+        nmc.Presionandoteclasaltar();
+        Engine.Step(0.02f);
+        Assert.Equal(30, body.velocity.y);
+        Assert.Equal("HachaBrincandoD1", pose.state);
+        Hit(suelo, body.gameObject);
+        nmc.Cambioarma();
+        nmc.Presionandoteclasaltar();
+        body.velocity = new Vector2(0, 0);
+        Engine.Step(0.02f);
+        Assert.Equal(30, body.velocity.y);
+        Assert.Equal("EspadaBrincandoD", pose.state);
+        Hit(suelo, body.gameObject);
+
+        var audio = body.GetComponent<AudioSource>();
+        nmc.Espada1 = nmc.Espada2 = nmc.Espada3 = nmc.Espada4 = new AudioClip();
+        nmc.PresionandoBotonAtacar();
+        Engine.Step(0.02f);
+        Assert.StartsWith("EspadazoD", pose.state);
+        Assert.True(audio.isPlaying);
+        Assert.Same(nmc.Espada1, audio.clip);
+        nmc.DejandodeestarPresionandoBotonAtacar();
+        Engine.Step(0.02f);
+
+        nmc.PistolaSonido = Prefab("Disparo");
+        nmc.Disparando();
+        Engine.Step(0.02f);
+        Assert.NotNull(GameObject.Find("Disparo(Clone)"));
+        Assert.Equal("DisparoD", pose.state);
+        Run(0.3f);
+        Assert.Equal("DtansD", pose.state);
+    }
+
+    [Fact]
+    public void TouchPlayerSprintsOnlyWhenTheSecondTapComesWithinHalfASecond()
+    {
+        var nmc = TouchPlayer(out var body, out _);
+        nmc.PresionandoBotonirderecha();
+        Engine.Step(0.02f);
+        nmc.DejandodepresionarBotonirderecha();
+        Run(0.6f);
+        nmc.PresionandoBotonirderecha();
+        Engine.Step(0.02f);
+        Assert.Equal(20, body.velocity.x);
+    }
+
+    [Fact]
+    public void CamerasStandAtThePlayersXPlusAnOffsetTheButtonsMoveUpToItsLimit()
+    {
+        var conde = Obj("Conde", "Character");
+        conde.transform.position = new Vector3(3, 1, 0);
+        var camara = Obj("Camara");
+        camara.AddComponent<Rigidbody2D>();
+        var mov = camara.AddComponent<CamaraMov>();
+        var alta = Obj("CamaraAlta");
+        alta.AddComponent<Rigidbody2D>();
+        alta.AddComponent<SeguirpersonajeC>();
+        Engine.Step(0.02f);
+        Engine.Step(0.02f);
+        Assert.Equal(3, camara.transform.position.x);
+        Assert.Equal(2.4f, camara.transform.position.y);
+        Assert.Equal(-10, camara.transform.position.z);
+        mov.PresionandoteclaDerecha();
+        Run(1);
+        mov.DejandodepresionarBotonderecho();
+        Engine.Step(0.02f);
+        Assert.InRange(camara.transform.position.x, 8, 8.3f);
+        mov.PresionandoteclaIzquierda();
+        Run(2);
+        mov.DejandodepresionarBotonIzquierdo();
+        Engine.Step(0.02f);
+        Assert.InRange(camara.transform.position.x, -2.3f, -2);
+
+        Assert.Equal(2.4f, alta.transform.position.y);
+        Hit(Obj("B", "B", true), alta);
+        Engine.Step(0.02f);
+        Assert.Equal(4, alta.transform.position.y);
+    }
 }

@@ -23,6 +23,43 @@ public abstract class Scene
         return g;
     }
 
+    // The player "Conde" with its life, and the HUD that its life drives.
+    protected static VidaPersonaje Player(float x = 0)
+    {
+        var barra = Obj("Barradevida");
+        barra.AddComponent<Animator>();
+        barra.AddComponent<BarraVida>();
+        var calz = Obj("Calz");
+        calz.AddComponent<Animator>();
+        calz.AddComponent<Calav>().Numerodevecesmuerto = calz.AddComponent<TextMesh>();
+        Obj("ME").AddComponent<MEMORIA2>();
+        var conde = Obj("Conde", "Character");
+        conde.transform.position = new Vector3(x, 0, 0);
+        conde.AddComponent<Rigidbody2D>();
+        return conde.AddComponent<VidaPersonaje>();
+    }
+
+    // The wood counter "Mad" with its text.
+    protected static ContadorMadera Mad()
+    {
+        var mad = Obj("Mad");
+        mad.AddComponent<Animator>();
+        var counter = mad.AddComponent<ContadorMadera>();
+        counter.MaderaZ = mad.AddComponent<TextMesh>();
+        return counter;
+    }
+
+    // A weapon or other object passes through the target, as many times as given, a frame each.
+    protected static void Hit(GameObject by, GameObject target, int times = 1)
+    {
+        for (int i = 0; i < times; i++)
+        {
+            Engine.Touch(by, target);
+            Engine.Step(0.02f);
+            Engine.Separate(by, target);
+        }
+    }
+
     protected static void Run(float seconds, float frame = 0.02f)
     {
         for (float t = 0; t < seconds - 1e-4f; t += frame) Engine.Step(frame);

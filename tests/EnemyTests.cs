@@ -1,0 +1,107 @@
+using UnityEngine;
+using Xunit;
+
+public class EnemyTests : Scene
+{
+    static GameObject Enemy<T>(GameObject g) where T : MonoBehaviour, new()
+    {
+        g.AddComponent<Rigidbody2D>();
+        g.AddComponent<Animator>();
+        g.AddComponent<AudioSource>();
+        g.AddComponent<T>();
+        return g;
+    }
+
+    [Fact]
+    public void ZombiesAreSpawnedWalkAtThePlayerDieToWeaponsStopAtTheBarrierAndTheRedButtonStartsTheBombs()
+    {
+        Player(0);
+        var zombie = Enemy<ZombieUno>(Prefab("Zombie", "Zombie", true));
+        zombie.transform.position = new Vector3(30, 0, 0);
+        zombie.AddComponent<ZomEmpuje>();
+        var barrera = Obj("Barrera1_1", "Barrera", true);
+        barrera.transform.position = new Vector3(20, 0, 0);
+        Obj("Generador").AddComponent<GenZombie1>().Zombie1P = zombie;
+        for (int i = 0; i < 250 && GameObject.Find("Zombie(Clone)") == null; i++) Engine.Step(0.02f);
+        var first = GameObject.Find("Zombie(Clone)");
+        Assert.NotNull(first);
+        Run(0.1f);
+        Assert.True(first.GetComponent<Rigidbody2D>().velocity.x < 0);
+        Assert.True(first.transform.position.x < 30);
+
+        var arma = Obj("Espada", "Arma", true);
+        Hit(arma, first, 20);
+        Run(0.6f);
+        Assert.True(first == null);
+
+        var second = Object.Instantiate(zombie);
+        Engine.Step(0.02f);
+        Engine.Touch(second, barrera);
+        Engine.Step(0.02f);
+        Engine.Step(0.02f);
+        Assert.Equal(0, second.GetComponent<Rigidbody2D>().velocity.x);
+
+        var bombas = Enemy<GZomBomba>(Obj("PuertaZ"));
+        bombas.GetComponent<GZomBomba>().ZB = Prefab("ZB", "Zombie");
+        var p1 = Obj("P1");
+        var boton = Enemy<Botoncc>(Obj("Boton", "Untagged", true));
+        Run(2);
+        Assert.Equal(0, Count("ZB(Clone)"));
+        Hit(arma, boton);
+        Engine.Step(0.02f);
+        Assert.Equal("EN", boton.GetComponent<Animator>().state);
+        Assert.True(p1 == null);
+        Run(1.1f);
+        Assert.True(Count("ZB(Clone)") > 0);
+        Assert.True(bombas.GetComponent<AudioSource>().isPlaying);
+    }
+
+    [Fact]
+    public void SpawnersMakeSlimesAndAStatueStopsAfterFifteenHitsAndComesBack()
+    {
+        Player(0);
+        var slime = Enemy<SlimeSaltandoV>(Prefab("Slime", "Untagged", true));
+        slime.transform.position = new Vector3(10, 0, 0);
+        var generador = Obj("Generador");
+        generador.AddComponent<Rigidbody2D>();
+        generador.AddComponent<GenExtra>().Slime = slime;
+        var estatua = Enemy<GEN2SLIME>(Obj("Estatua", "Untagged", true));
+        estatua.GetComponent<GEN2SLIME>().Slime = Prefab("SlimeE");
+        Run(3.1f);
+        Assert.True(Count("Slime(Clone)") > 0);
+        Assert.Equal("Generando", estatua.GetComponent<Animator>().state);
+
+        Hit(Obj("Espada", "Arma", true), estatua, 15);
+        Engine.Step(0.02f);
+        int made = Count("SlimeE(Clone)");
+        Run(0.9f);
+        Assert.Equal("Muriendo", estatua.GetComponent<Animator>().state);
+        Assert.Equal(made, Count("SlimeE(Clone)"));
+        Run(50);
+        Assert.Equal("Generando", estatua.GetComponent<Animator>().state);
+    }
+
+    [Fact]
+    public void OtherEnemiesFlyOrWalkDieAtZeroAndTheirSpawnersMakeMore()
+    {
+        Player(0);
+        var cerebro = Enemy<Cerebro222>(Prefab("Cerebro", "Untagged", true));
+        Obj("GeneradorCerebros").AddComponent<GeneradorCerebros>().Cerebros = cerebro;
+        var hielini = Enemy<Hielini>(Obj("Hielini", "Untagged", true));
+        var arma = Obj("Espada", "Arma", true);
+        Run(4.1f);
+        var brain = GameObject.Find("Cerebro(Clone)");
+        Assert.NotNull(brain);
+        Assert.InRange(brain.GetComponent<Rigidbody2D>().velocity.x, 5, 15);
+        Assert.InRange(hielini.GetComponent<Rigidbody2D>().velocity.x, -15, -5);
+        Hit(arma, brain, 5);
+        Hit(arma, hielini, 45);
+        Engine.Step(0.02f);
+        Assert.True(brain == null);
+        Assert.Equal("M", hielini.GetComponent<Animator>().state);
+        Run(3.1f);
+        Assert.True(hielini == null);
+        for (int i = 0; i < 2250 && GameObject.Find("Cerebro(Clone)") == null; i++) Engine.Step(0.02f);
+        Assert.NotNull(GameObject.Find("Cerebro(Clone)"));
+    }
+}
