@@ -62,7 +62,7 @@ public abstract class Scene
 
     protected static void Run(float seconds, float frame = 0.02f)
     {
-        for (float t = 0; t < seconds - 1e-4f; t += frame) Engine.Step(frame);
+        for (int i = 0; i < System.Math.Round(seconds / frame); i++) Engine.Step(frame);
     }
 
     protected static void Tap(KeyCode key)
