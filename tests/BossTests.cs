@@ -4,25 +4,15 @@ using Xunit;
 
 public class BossTests : Scene
 {
-    static GameObject Body<T>(string name, bool trigger = true) where T : MonoBehaviour, new()
-    {
-        var g = Obj(name, "Untagged", trigger);
-        g.AddComponent<Rigidbody2D>();
-        g.AddComponent<Animator>();
-        g.AddComponent<AudioSource>();
-        g.AddComponent<T>();
-        return g;
-    }
-
     [Fact]
     public void TheDetectorWakesTheCloudWhichChasesThePlayerAndSplitsOnlyAtZeroLife()
     {
         var conde = Player(0).gameObject;
         var musica = Obj("Musica");
-        var nube = Body<NubeS>("Nube");
+        var nube = Equip<NubeS>("Nube");
         nube.transform.position = new Vector3(10, 0, 0);
         nube.GetComponent<NubeS>().Nubesitas = Prefab("NubeMediana");
-        var crear = Body<CrearNube>("CrearNube");
+        var crear = Equip<CrearNube>("CrearNube");
         crear.GetComponent<CrearNube>().Nube = Prefab("NubeNueva");
         var detector = Obj("Detector", "Untagged", true);
         detector.AddComponent<Detectorjug>();
@@ -54,10 +44,9 @@ public class BossTests : Scene
     {
         var conde = Player(0).gameObject;
         var memoria = Obj("MemoriaN").AddComponent<Memoria>();
-        var lobo = Body<LoboScr>("Lobo");
+        var lobo = Equip<LoboScr>("Lobo", prefab: true);
         lobo.transform.position = new Vector3(50, 0, 0);
-        lobo.SetActive(false);
-        var crear = Body<CrearunLobo>("CrearLobo");
+        var crear = Equip<CrearunLobo>("CrearLobo");
         crear.GetComponent<CrearunLobo>().Lobo = lobo;
         Run(199.9f, 0.1f);
         Assert.Null(GameObject.Find("Lobo(Clone)"));
@@ -82,13 +71,13 @@ public class BossTests : Scene
     public void DetectionStartsHolysAttackAndHolyTransformsUnderThreeHundredAndAtZeroItsGeneratorsGo()
     {
         var conde = Player(0).gameObject;
-        var holyP = Body<ACTANIM>("HolyP1_0");
-        var segundo = Body<Dirigiramapa>("SegundoDetector");
+        var holyP = Equip<ACTANIM>("HolyP1_0");
+        var segundo = Equip<Dirigiramapa>("SegundoDetector");
         var izquierda = Obj("I");
         var detector = Obj("Detector", "Untagged", true);
         detector.AddComponent<DetectJugad>().Slimearrojadizo = Prefab("SlimeH");
         var generators = new[] { Obj("GeneradorZombie1"), Obj("FuenteSlime"), Obj("GeneradorlatigoSuelo") };
-        var holy = Body<HolyControl>("Holy");
+        var holy = Equip<HolyControl>("Holy");
         var control = holy.GetComponent<HolyControl>();
         Engine.Step(0.02f);
         Engine.Touch(conde, detector);
@@ -117,7 +106,7 @@ public class BossTests : Scene
     public void EnteringTheCathedralStartsTheBossThatFallsToBreakersAndTakesItsMusicWithIt()
     {
         var conde = Player(0).gameObject;
-        var cat = Body<Ccon>("Cat");
+        var cat = Equip<Ccon>("Cat");
         var boss = cat.GetComponent<Ccon>();
         boss.Destr = Prefab("Escombro");
         var entrada = Obj("Entrada", "Untagged", true);
@@ -146,7 +135,7 @@ public class BossTests : Scene
     public void EnteringStartsDemokratosAndAfterFifteenSecondsTheStoneSpawnersTurnOn()
     {
         var conde = Player(0).gameObject;
-        var boss = Body<Demokratos>("DemokratoZ");
+        var boss = Equip<Demokratos>("DemokratoZ");
         Obj("G1");
         Obj("G2");
         Obj("G3");
@@ -172,14 +161,14 @@ public class BossTests : Scene
     {
         var conde = Player(0).gameObject;
         var m1 = Obj("M1");
-        var pie = Body<Piez>("Pie");
+        var pie = Equip<Piez>("Pie");
         pie.GetComponent<Piez>().Musicapie = Prefab("MusicaPie");
         var gz = Obj("GenZHielo");
         gz.AddComponent<GenZhi>().ZH = Prefab("ZH");
         Obj("C");
         Obj("CC");
         Obj("CCC");
-        var arena = Body<MusicaConde>("Arena");
+        var arena = Equip<MusicaConde>("Arena");
         Engine.Step(0.02f);
         Assert.Null(GameObject.Find("CCC"));
         Engine.Touch(conde, arena);

@@ -3,20 +3,11 @@ using Xunit;
 
 public class EnemyTests : Scene
 {
-    static GameObject Enemy<T>(GameObject g) where T : MonoBehaviour, new()
-    {
-        g.AddComponent<Rigidbody2D>();
-        g.AddComponent<Animator>();
-        g.AddComponent<AudioSource>();
-        g.AddComponent<T>();
-        return g;
-    }
-
     [Fact]
     public void ZombiesAreSpawnedWalkAtThePlayerDieToWeaponsStopAtTheBarrierAndTheRedButtonStartsTheBombs()
     {
         Player(0);
-        var zombie = Enemy<ZombieUno>(Prefab("Zombie", "Zombie", true));
+        var zombie = Equip<ZombieUno>("Zombie", "Zombie", prefab: true);
         zombie.transform.position = new Vector3(30, 0, 0);
         zombie.AddComponent<ZomEmpuje>();
         var barrera = Obj("Barrera1_1", "Barrera", true);
@@ -41,10 +32,10 @@ public class EnemyTests : Scene
         Engine.Step(0.02f);
         Assert.Equal(0, second.GetComponent<Rigidbody2D>().velocity.x);
 
-        var bombas = Enemy<GZomBomba>(Obj("PuertaZ"));
+        var bombas = Equip<GZomBomba>("PuertaZ");
         bombas.GetComponent<GZomBomba>().ZB = Prefab("ZB", "Zombie");
         var p1 = Obj("P1");
-        var boton = Enemy<Botoncc>(Obj("Boton", "Untagged", true));
+        var boton = Equip<Botoncc>("Boton");
         Run(2);
         Assert.Equal(0, Count("ZB(Clone)"));
         Hit(arma, boton);
@@ -60,12 +51,12 @@ public class EnemyTests : Scene
     public void SpawnersMakeSlimesAndAStatueStopsAfterFifteenHitsAndComesBack()
     {
         Player(0);
-        var slime = Enemy<SlimeSaltandoV>(Prefab("Slime", "Untagged", true));
+        var slime = Equip<SlimeSaltandoV>("Slime", prefab: true);
         slime.transform.position = new Vector3(10, 0, 0);
         var generador = Obj("Generador");
         generador.AddComponent<Rigidbody2D>();
         generador.AddComponent<GenExtra>().Slime = slime;
-        var estatua = Enemy<GEN2SLIME>(Obj("Estatua", "Untagged", true));
+        var estatua = Equip<GEN2SLIME>("Estatua");
         estatua.GetComponent<GEN2SLIME>().Slime = Prefab("SlimeE");
         Run(3.1f);
         Assert.True(Count("Slime(Clone)") > 0);
@@ -85,9 +76,9 @@ public class EnemyTests : Scene
     public void OtherEnemiesFlyOrWalkDieAtZeroAndTheirSpawnersMakeMore()
     {
         Player(0);
-        var cerebro = Enemy<Cerebro222>(Prefab("Cerebro", "Untagged", true));
+        var cerebro = Equip<Cerebro222>("Cerebro", prefab: true);
         Obj("GeneradorCerebros").AddComponent<GeneradorCerebros>().Cerebros = cerebro;
-        var hielini = Enemy<Hielini>(Obj("Hielini", "Untagged", true));
+        var hielini = Equip<Hielini>("Hielini");
         var arma = Obj("Espada", "Arma", true);
         Run(4.1f);
         var brain = GameObject.Find("Cerebro(Clone)");

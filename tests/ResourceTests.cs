@@ -3,15 +3,6 @@ using Xunit;
 
 public class ResourceTests : Scene
 {
-    static GameObject Spot<T>(string name) where T : MonoBehaviour, new()
-    {
-        var spot = Obj(name, "Untagged", true);
-        spot.AddComponent<Animator>();
-        spot.AddComponent<AudioSource>();
-        spot.AddComponent<T>();
-        return spot;
-    }
-
     [Fact]
     public void FiveAxeCutsFellATreeIntoOneToThreeWoodAndAPickupAddsTen()
     {
@@ -45,11 +36,11 @@ public class ResourceTests : Scene
     {
         var conde = Player().gameObject;
         var wood = Mad();
-        var cierra = Spot<Ccierra>("Cierra");
-        var spot = Spot<DetCieera>("Sitio");
+        var cierra = Equip<Ccierra>("Cierra");
+        var spot = Equip<DetCieera>("Sitio");
         var det = spot.GetComponent<DetCieera>();
         det.xD = spot.AddComponent<TextMesh>();
-        var barrera = Spot<BarreraUno>("Barrera1_1");
+        var barrera = Equip<BarreraUno>("Barrera1_1");
         var barrier = barrera.GetComponent<BarreraUno>();
         barrier.xD = barrera.AddComponent<TextMesh>();
         Engine.Step(0.02f);
@@ -83,7 +74,7 @@ public class ResourceTests : Scene
         var wood = Mad();
         Obj("Cierra").AddComponent<Ccierra>();
         Obj("Granja").AddComponent<GranjaS>();
-        var spots = new[] { Spot<BarreraUno>("Barrera1_1"), Spot<DetCieera>("Sitio"), Spot<GenSlimeBueno>("Criadero"), Spot<Relojyrecursos>("Reloj") };
+        var spots = new[] { Equip<BarreraUno>("Barrera1_1"), Equip<DetCieera>("Sitio"), Equip<GenSlimeBueno>("Criadero"), Equip<Relojyrecursos>("Reloj") };
         spots[0].GetComponent<BarreraUno>().xD = spots[0].AddComponent<TextMesh>();
         spots[1].GetComponent<DetCieera>().xD = spots[1].AddComponent<TextMesh>();
         spots[3].GetComponent<Relojyrecursos>().Informacionmaderaytiempo = spots[3].AddComponent<TextMesh>();
@@ -111,7 +102,7 @@ public class ResourceTests : Scene
     [Fact]
     public void ADefenceNotYetBuiltTakesNoWearFromZombies()
     {
-        var cierra = Spot<Ccierra>("Cierra");
+        var cierra = Equip<Ccierra>("Cierra");
         Engine.Step(0.02f);
         Hit(Obj("Zombie", "Zombie", true), cierra);
         Assert.Equal(600, cierra.GetComponent<Ccierra>().Vida);
@@ -123,8 +114,8 @@ public class ResourceTests : Scene
     {
         var life = Player();
         var wood = Mad();
-        var granja = Spot<GranjaS>("Granja");
-        var reloj = Spot<Relojyrecursos>("Reloj");
+        var granja = Equip<GranjaS>("Granja");
+        var reloj = Equip<Relojyrecursos>("Reloj");
         var clock = reloj.GetComponent<Relojyrecursos>();
         clock.Informacionmaderaytiempo = reloj.AddComponent<TextMesh>();
         Engine.Step(0.02f);
@@ -169,7 +160,7 @@ public class ResourceTests : Scene
         azul.AddComponent<Rigidbody2D>();
         azul.AddComponent<Animator>();
         azul.AddComponent<Slimezunidad>();
-        var criadero = Spot<GenSlimeBueno>("Criadero");
+        var criadero = Equip<GenSlimeBueno>("Criadero");
         criadero.GetComponent<GenSlimeBueno>().SlimAzul = azul;
         Engine.Step(0.02f);
         Engine.Touch(conde, criadero);

@@ -23,6 +23,17 @@ public abstract class Scene
         return g;
     }
 
+    // A trigger with the parts that the scripts look for (body, animator, sound) and the script T; a prefab is left inactive.
+    protected static GameObject Equip<T>(string name, string tag = "Untagged", bool prefab = false) where T : MonoBehaviour, new()
+    {
+        var g = prefab ? Prefab(name, tag, true) : Obj(name, tag, true);
+        g.AddComponent<Rigidbody2D>();
+        g.AddComponent<Animator>();
+        g.AddComponent<AudioSource>();
+        g.AddComponent<T>();
+        return g;
+    }
+
     // The player "Conde" with its life, and the HUD that its life drives.
     protected static VidaPersonaje Player(float x = 0)
     {

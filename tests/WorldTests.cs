@@ -5,24 +5,15 @@ using Xunit;
 
 public class WorldTests : Scene
 {
-    static GameObject With<T>(string name, string tag = "Untagged") where T : MonoBehaviour, new()
-    {
-        var g = Obj(name, tag, true);
-        g.AddComponent<Animator>();
-        g.AddComponent<AudioSource>();
-        g.AddComponent<T>();
-        return g;
-    }
-
     [Fact]
     public void HitsOpenTheStagesAndThreeBrokenBarriersTakeThePorteAway()
     {
-        var puerta = With<Puerta>("PuertaA");
-        var p3 = With<Puertinni>("P3");
-        var boton = With<Botonesrojos>("Boton");
-        var porte = With<Puertzxd>("Porte");
-        var barriers = new[] { With<Videz>("Videz"), With<vIDAAMARIZHO>("Vida1"), With<vIDAAMARIZHO>("Vida2") };
-        var door = With<Puertttt>("Puerta");
+        var puerta = Equip<Puerta>("PuertaA");
+        var p3 = Equip<Puertinni>("P3");
+        var boton = Equip<Botonesrojos>("Boton");
+        var porte = Equip<Puertzxd>("Porte");
+        var barriers = new[] { Equip<Videz>("Videz"), Equip<vIDAAMARIZHO>("Vida1"), Equip<vIDAAMARIZHO>("Vida2") };
+        var door = Equip<Puertttt>("Puerta");
         var arma = Obj("Espada", "Arma", true);
         Engine.Step(0.02f);
         Hit(arma, boton, 2);
@@ -92,7 +83,7 @@ public class WorldTests : Scene
         var memoria = Memory(0);
         var salida = Obj("Salida", "Untagged", true);
         salida.AddComponent<IrMenu>();
-        var fin = With<detfin>("Fin");
+        var fin = Equip<detfin>("Fin");
         Obj("PF");
         Engine.Step(0.02f);
         Engine.Touch(conde, salida);
@@ -105,7 +96,7 @@ public class WorldTests : Scene
 
         Engine.Reset();
         memoria = Memory(7);
-        fin = With<detfin>("Fin");
+        fin = Equip<detfin>("Fin");
         Obj("PF");
         Engine.Step(0.02f);
         Engine.Touch(Obj("Bloque", "B"), fin);
@@ -231,7 +222,7 @@ public class WorldTests : Scene
         musica = Object.Instantiate(prefab);
         var boton = Obj("Boton").AddComponent<dddddgh>();
         var vieja = Obj("Musica");
-        var madera = With<PMadera>("PMadera");
+        var madera = Equip<PMadera>("PMadera");
         Engine.Step(0.02f);
         boton.destruirmusica();
         Engine.Touch(Obj("Conde", "Character"), madera);
