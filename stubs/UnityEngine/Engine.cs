@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        internal static List<GameObject> objects = new List<GameObject>();
+        internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(GameObject a, GameObject b)> contacts = new List<(GameObject, GameObject)>();
         static readonly Dictionary<GameObject, double> destroys = new Dictionary<GameObject, double>(ReferenceEqualityComparer.Instance);
         static double now;
@@ -89,8 +89,9 @@ namespace UnityEngine
         {
             Collider2D colliderA = a.GetComponent<Collider2D>(), colliderB = b.GetComponent<Collider2D>();
             bool trigger = colliderA != null && colliderA.isTrigger || colliderB != null && colliderB.isTrigger;
-            Deliver(a, trigger ? "OnTrigger" + phase + "2D" : "OnCollision" + phase + "2D", trigger ? colliderB : new Collision2D { gameObject = b });
-            Deliver(b, trigger ? "OnTrigger" + phase + "2D" : "OnCollision" + phase + "2D", trigger ? colliderA : new Collision2D { gameObject = a });
+            string message = (trigger ? "OnTrigger" : "OnCollision") + phase + "2D";
+            Deliver(a, message, trigger ? colliderB : new Collision2D { gameObject = b });
+            Deliver(b, message, trigger ? colliderA : new Collision2D { gameObject = a });
         }
 
         static void Deliver(GameObject target, string message, object other)
