@@ -17,7 +17,7 @@ namespace UnityEngine
         internal static IEnumerable<GameObject> Live() => objects.Where(g => g.active && !g.gone);
 
         internal static IEnumerable<MonoBehaviour> Behaviours() =>
-            Live().ToList().SelectMany(g => g.components.OfType<MonoBehaviour>().Where(b => b.awake)).ToList();
+            Live().SelectMany(g => g.components.OfType<MonoBehaviour>().Where(b => b.awake)).ToList();
 
         internal static void ScheduleDestroy(GameObject g, float t)
         {
