@@ -61,8 +61,8 @@ public class MC : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Each key has a held flag and a released flag. They are set as a pair so that exactly one is
-	/// true once any event has arrived.
+	/// Each key has a held flag and a released flag, set by its button's events. The released flag is
+	/// one-shot: on the ground Update plays the idle pose once and clears it.
 	/// </summary>
 	public void TeclaDactiva(){
 		
@@ -343,6 +343,7 @@ public class MC : MonoBehaviour {
 				
 				
 				
+				TeclaDzArriba=false;
 			}
 			
 			
@@ -399,6 +400,7 @@ public class MC : MonoBehaviour {
 				
 				
 				
+				TeclaAzArriba=false;
 			}
 			
 			

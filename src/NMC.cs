@@ -225,15 +225,15 @@ public class NMC : MonoBehaviour
     }
 
     /// <summary>
-    /// Firing is sword-only. Update restores the stance animation 0.25 s later.
+    /// Firing is sword-only. After a shot, Update plays the after-shot pose 0.25 s later.
     /// </summary>
     public void Disparando()
     {
         Contadorenaire = false;
         Contadorespadaaire = 0;
-        ContadordedisparoIniciado = true;
         if(Cambiodearma > 1.5f)
         {
+        ContadordedisparoIniciado = true;
         if(Derecha == true)
             {
                 Instantiate(PistolaSonido);
@@ -307,9 +307,7 @@ public class NMC : MonoBehaviour
                     Caminandoalaizquierda = true;
                 }
             }
-            // Resets the left-sprint state when the jump button is released, not the left button.
-            // Left release is handled only in the grounded block.
-            if(AlzandoBrincar == true)
+            if(AlzadoI == true)
             {
                 if(PlusVelocidadenX2 >= 2)
                 {

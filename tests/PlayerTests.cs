@@ -48,6 +48,10 @@ public class PlayerTests : Scene
     {
         var (conde, body, pose) = Player<MC>();
         var mc = conde.GetComponent<MC>();
+        mc.TeclaAactiva();
+        Engine.Step(0.02f);
+        mc.TeclaAactivafalso();
+        Engine.Step(0.02f);
         mc.TeclaDactiva();
         Engine.Step(0.02f);
         Assert.Equal(20, body.velocity.x);
@@ -55,12 +59,17 @@ public class PlayerTests : Scene
         mc.TeclaDactivafalso();
         Engine.Step(0.02f);
         Assert.Equal("HachaDerecha", pose.state);
+        mc.TeclaAactiva();
+        Engine.Step(0.02f);
+        mc.TeclaAactivafalso();
+        Run(0.04f);
+        Assert.Equal("HachaIzquierda", pose.state);
         Tap(KeyCode.W);
         Assert.Equal(0, body.velocity.y);
         Tap(KeyCode.Q);
         Tap(KeyCode.W);
         Assert.Equal(30, body.velocity.y);
-        Assert.Equal("EspadaBrincandoD", pose.state);
+        Assert.Equal("EspadaBrincandoI", pose.state);
     }
 
     NMC TouchPlayer(out Rigidbody2D body, out Animator pose)
@@ -79,6 +88,10 @@ public class PlayerTests : Scene
     {
         var nmc = TouchPlayer(out var body, out var pose);
         var suelo = Obj("Suelo", "Suelo");
+        nmc.PistolaSonido = Prefab("Disparo");
+        nmc.Disparando();
+        Run(0.3f);
+        Assert.NotEqual("DtansD", pose.state);
         nmc.PresionandoBotonirderecha();
         Engine.Step(0.02f);
         Assert.Equal(20, body.velocity.x);
@@ -92,6 +105,14 @@ public class PlayerTests : Scene
         Engine.Step(0.02f);
         Assert.Equal(30, body.velocity.y);
         Assert.Equal("HachaBrincandoD1", pose.state);
+        nmc.PresionandoBotonirIzquierda();
+        Engine.Step(0.02f);
+        nmc.DejandodepresionarBotonirIzquierda();
+        Engine.Step(0.02f);
+        nmc.PresionandoBotonirderecha();
+        Engine.Step(0.02f);
+        Assert.Equal(20, body.velocity.x);
+        nmc.DejandodepresionarBotonirderecha();
         Hit(suelo, body.gameObject);
         nmc.Cambioarma();
         nmc.Presionandoteclasaltar();
@@ -111,7 +132,6 @@ public class PlayerTests : Scene
         nmc.DejandodeestarPresionandoBotonAtacar();
         Engine.Step(0.02f);
 
-        nmc.PistolaSonido = Prefab("Disparo");
         nmc.Disparando();
         Engine.Step(0.02f);
         Assert.NotNull(GameObject.Find("Disparo(Clone)"));
