@@ -129,4 +129,4 @@ Engine.Step(0.02f);
 Console.WriteLine($"the player reaches the exit: scene {SceneManager.GetActiveScene().name}, progress {memoria.Eleccion}, PlayerPrefs Eleccion {PlayerPrefs.GetFloat("Eleccion")}");
 
 Application.Quit();
-Console.WriteLine("the game closes and saves its progress to PlayerPrefs.txt; run it again to start from it");
+Console.WriteLine("the exit saved the progress to PlayerPrefs.txt and the game closes; run it again to start from it");

@@ -40,6 +40,9 @@ public class Memoria : MonoBehaviour
 
     void Update()
     {
+        // Written every frame and before the save, so that Save (when Guardar is set, or on quit)
+        // stores the new value.
+        PlayerPrefs.SetFloat("Eleccion", Eleccion);
         if (Guardar == true)
 
         {
@@ -49,8 +52,6 @@ public class Memoria : MonoBehaviour
 
 
 
-        // Written every frame, but stored on disk only by Save, when Guardar is set or on quit.
-        PlayerPrefs.SetFloat("Eleccion", Eleccion);
         Debug.Log("Nivel de juego: " + Eleccion);
 
 

@@ -91,7 +91,7 @@ public class WorldTests : Scene
         Assert.Equal("Menu2", SceneManager.GetActiveScene().name);
         Assert.Equal(2, memoria.Eleccion);
         Engine.Step(0.02f);
-        Assert.Equal(2, PlayerPrefs.GetFloat("Eleccion"));
+        Assert.Contains("Eleccion\t2", File.ReadAllLines("PlayerPrefs.txt"));
         Assert.True(conde == null);
 
         Engine.Reset();
