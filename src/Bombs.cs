@@ -32,8 +32,7 @@ public class Bombs : MonoBehaviour {
   }
   void Update()
   {
-     // Moves only while health is above 1, so it stands still once health drops to 1.
-     if (Vida >1)
+     if (Vida >0)
     {
      RB.velocity=new Vector2(Velocidad,0);
     }

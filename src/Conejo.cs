@@ -118,8 +118,7 @@ void OnTriggerEnter2D(Collider2D O)
       if (RB.position.x>25)
       {
 
-       // The walk counter only advances while walking right, so leftward walks rely on the
-       // right-walk time already stored.
+       Contadordecaminata +=1*Time.deltaTime;
        if(Contadordecaminata >Random .Range (0f ,3f))
         {
           Duraciondeaccion=Random .Range (0f ,10f);

@@ -23,17 +23,16 @@ public class GeneradorCerebros : MonoBehaviour {
 	void Update () 
 	{
 	 C +=1*Time.deltaTime;
-	 // Slow mode lasts the first 121 seconds; at 150 one burst spawn may fire before the cycle
-	 // resets.
+	 // Slow mode lasts the first 121 seconds; the fast bursts run from 150 until the cycle resets
+	 // at 200.
 	 if (C >0 && C< 121 )
 	    {
 		 GenerarLento =true ;
 		}
-	// Resets at 150, so the check for 200 is never reached.
+	// Fast bursts from 150 on.
 	if (C >150) 
 	    {
 		GenerarLento =false ;
-		C =0;
 		}
 	if (C>200 ) 
 	    {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Enemy that walks left, gets knocked around by weapon hits and plays its death animation at zero
+/// Enemy that walks left, is slowed by weapon hits and plays its death animation at zero
 /// life.
 /// </summary>
 public class Hielini : MonoBehaviour
@@ -30,7 +30,7 @@ public class Hielini : MonoBehaviour
             Atacado = true;
             // The multiplier runs from -0.4 to 1, so a hit can send it slightly back, stop it or
             // let it continue forward.
-            RB.velocity = new Vector2(VelocidadenX * Random.Range(-0.4f, 1), 0);
+            RB.velocity = new Vector2(-VelocidadenX * Random.Range(-0.4f, 1), 0);
         }
     }
     void OnTriggerExit2D(Collider2D O)

@@ -86,7 +86,15 @@ public class EnemyTests : Scene
         Assert.InRange(brain.GetComponent<Rigidbody2D>().velocity.x, 5, 15);
         Assert.InRange(hielini.GetComponent<Rigidbody2D>().velocity.x, -15, -5);
         Hit(arma, brain, 5);
-        Hit(arma, hielini, 45);
+        var hieliniBody = hielini.GetComponent<Rigidbody2D>();
+        float walk = -hieliniBody.velocity.x;
+        for (int i = 0; i < 45; i++)
+        {
+            Engine.Touch(arma, hielini);
+            Assert.True(hieliniBody.velocity.x <= 0.4f * walk + 0.001f);
+            Engine.Step(0.02f);
+            Engine.Separate(arma, hielini);
+        }
         Engine.Step(0.02f);
         Assert.True(brain == null);
         Assert.Equal("M", hielini.GetComponent<Animator>().state);
@@ -94,5 +102,33 @@ public class EnemyTests : Scene
         Assert.True(hielini == null);
         for (int i = 0; i < 2250 && GameObject.Find("Cerebro(Clone)") == null; i++) Engine.Step(0.02f);
         Assert.NotNull(GameObject.Find("Cerebro(Clone)"));
+
+        Obj("GeneradorRapido").AddComponent<GeneradorCerebros>().Cerebros = Prefab("Brain");
+        Run(150.2f, 0.1f);
+        for (int window = 0; window < 9; window++)
+        {
+            int made = Count("Brain(Clone)");
+            Run(5.4f, 0.1f);
+            Assert.True(Count("Brain(Clone)") > made);
+        }
+    }
+
+    [Fact]
+    public void ABombZombieWalksWhileAnyLifeIsLeftAndStopsOnlyToExplode()
+    {
+        var bomba = Equip<Bombs>("Bomba", "Zombie");
+        var body = bomba.GetComponent<Rigidbody2D>();
+        var pose = bomba.GetComponent<Animator>();
+        var arma = Obj("Espada", "Arma", true);
+        Engine.Step(0.02f);
+        for (int i = 0; i < 35 && pose.state == null; i++)
+        {
+            // The stand-in has no friction: the bomb is stopped before each hit, and walks again only by itself.
+            body.velocity = new Vector2(0, 0);
+            Hit(arma, bomba);
+            Assert.True(body.velocity.x > 0 || pose.state == "Expl");
+        }
+        Assert.Equal("Expl", pose.state);
+        Assert.Equal(0, body.velocity.x);
     }
 }
