@@ -68,6 +68,10 @@ public class WorldTests : Scene
         Assert.NotNull(GameObject.Find("SueloZ"));
         Engine.Separate(zombie, slimeZona);
         Assert.Null(GameObject.Find("SueloZ"));
+        Engine.Touch(zombie, slimeZona);
+        Object.Destroy(zombie);
+        Engine.Step(0.02f);
+        Assert.Null(GameObject.Find("SueloZ"));
     }
 
     static Memoria Memory(float saved)

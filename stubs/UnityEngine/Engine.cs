@@ -57,11 +57,17 @@ namespace UnityEngine
 
         static void Remove(GameObject g)
         {
+            EndContacts(g);
             g.gone = true;
             foreach (var c in g.components) c.gone = true;
             objects.Remove(g);
             destroys.Remove(g);
-            contacts.RemoveAll(c => ReferenceEquals(c.a, g) || ReferenceEquals(c.b, g));
+        }
+
+        // An object removed or set inactive ends each of its contacts with the Exit message.
+        internal static void EndContacts(GameObject g)
+        {
+            foreach (var (a, b) in contacts.Where(c => ReferenceEquals(c.a, g) || ReferenceEquals(c.b, g)).ToList()) Separate(a, b);
         }
 
         public static void Press(KeyCode key)

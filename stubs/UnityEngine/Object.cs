@@ -60,6 +60,7 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
+            if (!value) Engine.EndContacts(this);
             active = value;
             if (value) Wake();
         }
