@@ -8,6 +8,7 @@ public class PlayerTests : Scene
         var conde = Obj("Conde", "Character");
         var body = conde.AddComponent<Rigidbody2D>();
         var pose = conde.AddComponent<Animator>();
+        conde.AddComponent<AudioSource>();
         conde.AddComponent<T>();
         Engine.Step(0.02f);
         return (conde, body, pose);
@@ -72,21 +73,11 @@ public class PlayerTests : Scene
         Assert.Equal("EspadaBrincandoI", pose.state);
     }
 
-    NMC TouchPlayer(out Rigidbody2D body, out Animator pose)
-    {
-        var conde = Obj("Conde", "Character");
-        body = conde.AddComponent<Rigidbody2D>();
-        pose = conde.AddComponent<Animator>();
-        conde.AddComponent<AudioSource>();
-        var nmc = conde.AddComponent<NMC>();
-        Engine.Step(0.02f);
-        return nmc;
-    }
-
     [Fact]
     public void TouchPlayerSprintsOnADoubleTapJumpsWithEitherWeaponSwingsAndShoots()
     {
-        var nmc = TouchPlayer(out var body, out var pose);
+        var (conde, body, pose) = Player<NMC>();
+        var nmc = conde.GetComponent<NMC>();
         var suelo = Obj("Suelo", "Suelo");
         nmc.PistolaSonido = Prefab("Disparo");
         nmc.Disparando();
@@ -113,16 +104,16 @@ public class PlayerTests : Scene
         Engine.Step(0.02f);
         Assert.Equal(20, body.velocity.x);
         nmc.DejandodepresionarBotonirderecha();
-        Hit(suelo, body.gameObject);
+        Hit(suelo, conde);
         nmc.Cambioarma();
         nmc.Presionandoteclasaltar();
         body.velocity = new Vector2(0, 0);
         Engine.Step(0.02f);
         Assert.Equal(30, body.velocity.y);
         Assert.Equal("EspadaBrincandoD", pose.state);
-        Hit(suelo, body.gameObject);
+        Hit(suelo, conde);
 
-        var audio = body.GetComponent<AudioSource>();
+        var audio = conde.GetComponent<AudioSource>();
         nmc.Espada1 = nmc.Espada2 = nmc.Espada3 = nmc.Espada4 = new AudioClip();
         nmc.PresionandoBotonAtacar();
         Engine.Step(0.02f);
@@ -143,7 +134,8 @@ public class PlayerTests : Scene
     [Fact]
     public void TouchPlayerSprintsOnlyWhenTheSecondTapComesWithinHalfASecond()
     {
-        var nmc = TouchPlayer(out var body, out _);
+        var (conde, body, _) = Player<NMC>();
+        var nmc = conde.GetComponent<NMC>();
         nmc.PresionandoBotonirderecha();
         Engine.Step(0.02f);
         nmc.DejandodepresionarBotonirderecha();

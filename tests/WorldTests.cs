@@ -87,8 +87,6 @@ public class WorldTests : Scene
         var memoria = Memory(0);
         var salida = Obj("Salida", "Untagged", true);
         salida.AddComponent<IrMenu>();
-        var fin = Equip<detfin>("Fin");
-        Obj("PF");
         Engine.Step(0.02f);
         Engine.Touch(conde, salida);
         Engine.Step(0.02f);
@@ -100,7 +98,7 @@ public class WorldTests : Scene
 
         Engine.Reset();
         memoria = Memory(7);
-        fin = Equip<detfin>("Fin");
+        var fin = Equip<detfin>("Fin");
         Obj("PF");
         Engine.Step(0.02f);
         Engine.Touch(Obj("Bloque", "B"), fin);
