@@ -50,9 +50,7 @@ public class BossTests : Scene
         crear.GetComponent<CrearunLobo>().Lobo = lobo;
         Run(199.9f, 0.1f);
         Assert.Null(GameObject.Find("Lobo(Clone)"));
-        for (int i = 0; i < 25 && GameObject.Find("Lobo(Clone)") == null; i++) Engine.Step(0.02f);
-        var wolf = GameObject.Find("Lobo(Clone)");
-        Assert.NotNull(wolf);
+        var wolf = WaitFor("Lobo(Clone)", 0.5f);
         Assert.True(crear.GetComponent<AudioSource>().isPlaying);
         Run(1.42f);
         Assert.StartsWith("Fuego", wolf.GetComponent<Animator>().state);

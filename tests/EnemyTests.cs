@@ -13,9 +13,7 @@ public class EnemyTests : Scene
         var barrera = Obj("Barrera1_1", "Barrera", true);
         barrera.transform.position = new Vector3(20, 0, 0);
         Obj("Generador").AddComponent<GenZombie1>().Zombie1P = zombie;
-        for (int i = 0; i < 250 && GameObject.Find("Zombie(Clone)") == null; i++) Engine.Step(0.02f);
-        var first = GameObject.Find("Zombie(Clone)");
-        Assert.NotNull(first);
+        var first = WaitFor("Zombie(Clone)", 5);
         Run(0.1f);
         Assert.True(first.GetComponent<Rigidbody2D>().velocity.x < 0);
         Assert.True(first.transform.position.x < 30);
@@ -100,8 +98,7 @@ public class EnemyTests : Scene
         Assert.Equal("M", hielini.GetComponent<Animator>().state);
         Run(3.1f);
         Assert.True(hielini == null);
-        for (int i = 0; i < 2250 && GameObject.Find("Cerebro(Clone)") == null; i++) Engine.Step(0.02f);
-        Assert.NotNull(GameObject.Find("Cerebro(Clone)"));
+        WaitFor("Cerebro(Clone)", 45);
 
         Obj("GeneradorRapido").AddComponent<GeneradorCerebros>().Cerebros = Prefab("Brain");
         Run(150.2f, 0.1f);

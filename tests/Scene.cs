@@ -76,6 +76,15 @@ public abstract class Scene
         for (int i = 0; i < System.Math.Round(seconds / frame); i++) Engine.Step(frame);
     }
 
+    // Steps a frame at a time, for at most the given seconds, until an object bearing the name is found; it must come.
+    protected static GameObject WaitFor(string name, float seconds)
+    {
+        for (int i = 0; i < System.Math.Round(seconds / 0.02f) && GameObject.Find(name) == null; i++) Engine.Step(0.02f);
+        var found = GameObject.Find(name);
+        Assert.NotNull(found);
+        return found;
+    }
+
     protected static void Tap(KeyCode key)
     {
         Engine.Press(key);
