@@ -14,7 +14,7 @@ namespace UnityEngine
         static readonly Dictionary<GameObject, double> destroys = new Dictionary<GameObject, double>(ReferenceEqualityComparer.Instance);
         static double now;
 
-        internal static IEnumerable<GameObject> Live() => objects.Where(g => g.active && !g.gone);
+        internal static IEnumerable<GameObject> Live() => objects.Where(Alive);
 
         internal static IEnumerable<MonoBehaviour> Behaviours() =>
             Live().SelectMany(g => g.components.OfType<MonoBehaviour>().Where(b => b.awake)).ToList();
@@ -30,7 +30,7 @@ namespace UnityEngine
             Time.deltaTime = seconds * Time.timeScale;
             now += Time.deltaTime;
             var behaviours = Behaviours();
-            foreach (var b in behaviours.Where(b => !b.started && Alive(b)))
+            foreach (var b in behaviours.Where(b => !b.started && Alive(b.gameObject)))
             {
                 b.started = true;
                 b.Send("Start");
@@ -41,7 +41,7 @@ namespace UnityEngine
                 if (body != null) body.position = new Vector2(body.position.x + body.velocity.x * Time.deltaTime, body.position.y + body.velocity.y * Time.deltaTime);
             }
             foreach (var (a, b) in contacts.ToList()) Contact(a, b, "Stay");
-            foreach (var b in behaviours.Where(b => b.started && Alive(b))) b.Send("Update");
+            foreach (var b in behaviours.Where(b => b.started && Alive(b.gameObject))) b.Send("Update");
             foreach (var g in destroys.Where(d => d.Value <= now + 1e-6).Select(d => d.Key).ToList()) Remove(g);
             if (SceneManager.pending != null)
             {
@@ -53,7 +53,7 @@ namespace UnityEngine
             Input.up.Clear();
         }
 
-        static bool Alive(MonoBehaviour b) => b.gameObject.active && !b.gameObject.gone;
+        static bool Alive(GameObject g) => g.active && !g.gone;
 
         static void Remove(GameObject g)
         {
@@ -102,7 +102,7 @@ namespace UnityEngine
 
         static void Deliver(GameObject target, string message, object other)
         {
-            if (!target.active || target.gone) return;
+            if (!Alive(target)) return;
             foreach (var b in target.components.OfType<MonoBehaviour>().ToList()) b.Send(message, other);
         }
 
