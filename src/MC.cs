@@ -100,9 +100,10 @@ public class MC : MonoBehaviour {
 		
 		if(O.gameObject.tag == "Suelo"){
 			
-			// Touching a "Suelo" collider restores both jumps and plays the idle pose for the
-			// current weapon and facing.
+			// Touching a "Suelo" collider restores both jumps, ends the attack (a held F starts it
+			// again), and plays the idle pose for the current weapon and facing.
 			Numerodesaltos=2;
+			Atacando=false;
 			
 			if(Cambiodearma<1.5){
 				
@@ -514,8 +515,7 @@ public class MC : MonoBehaviour {
 		
 		
 		
-		// The wrap runs before the Q check. After a swap the value briefly reads 3 for one frame,
-		// which the sword checks still treat as a sword.
+		// The selector does not rest at 3: Q wraps it back to 1 at once.
 		if(Cambiodearma>2.9){
 			
 			Cambiodearma=1;
@@ -525,9 +525,8 @@ public class MC : MonoBehaviour {
 		
 		if(Input.GetKeyDown(KeyCode.Q)){
 			
-			// At 1.9 or below, the idle is played before the increment. At 1 this is the axe pose,
-			// which the sword pose below then overrides.
-			if(Cambiodearma<=1.9){
+			// From the sword the swap goes back to the axe, so the axe pose is played.
+			if(Cambiodearma>1.9){
 				
 				if(Derecha){
 					
@@ -548,6 +547,10 @@ public class MC : MonoBehaviour {
 			
 			
 			Cambiodearma=Cambiodearma+1;
+			
+			if(Cambiodearma>2.9){
+				Cambiodearma=1;
+			}
 			
 			if(Cambiodearma>1.9){
 				

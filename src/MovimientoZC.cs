@@ -39,14 +39,15 @@ public class MovimientoZC : MonoBehaviour
     }
 
     /// <summary>
-    /// Landing on anything tagged "Suelo" restores both jumps and plays the idle animation for the
-    /// current weapon and facing.
+    /// Landing on anything tagged "Suelo" restores both jumps, ends the attack (a held F starts it
+    /// again), and plays the idle animation for the current weapon and facing.
     /// </summary>
     void OnCollisionEnter2D(Collision2D O)
     {
         if(O.gameObject.tag == "Suelo")
         {
             Numerodesaltos = 2;
+            Atacando = false;
             if(Cambiodearma<1.5f)
             {
                 if(Derecha)
@@ -304,9 +305,8 @@ public class MovimientoZC : MonoBehaviour
         }
         if(Input.GetKeyDown(KeyCode.Q))
         {
-            // Cambiodearma only goes 1 → 2 → 3 → 1, so the axe branch runs only when starting from
-            // 1. The next assignment then immediately overrides it with the sword animation.
-            if(Cambiodearma <= 1.9f)
+            // Cambiodearma goes 1 → 2, and from the sword back to 1 with the axe pose.
+            if(Cambiodearma > 1.9f)
             {
                 if(Derecha == true)
                 {
@@ -318,6 +318,10 @@ public class MovimientoZC : MonoBehaviour
                 }
             }
             Cambiodearma = Cambiodearma + 1;
+            if(Cambiodearma > 2.9f)
+            {
+                Cambiodearma = 1;
+            }
             if(Cambiodearma > 1.9f)
             {
                 if(Derecha == true)

@@ -155,13 +155,17 @@ public class NMC : MonoBehaviour
         PresionadoI = false;
     }
     /// <summary>
-    /// Each press steps the selector 1 → 2 → 3. Update wraps 3 back to 1, but only while grounded.
+    /// Each press steps the selector 1 → 2, and from the sword back to 1, on the ground or in the air.
     /// </summary>
     public void Cambioarma()
     {
         Contadorenaire = false;
         Contadorespadaaire = 0;
         Cambiodearma = Cambiodearma + 1;
+        if(Cambiodearma > 2.5f)
+        {
+            Cambiodearma = 1;
+        }
         if(Cambiodearma <= 1.5f)
         {
             if(Derecha == true)
@@ -508,10 +512,9 @@ public class NMC : MonoBehaviour
 
             if(Atacando == true)
             {
-                // Attacking stays true until the button is released. The swing animation and sound
-                // restart every frame while it is held.
+                // Attacking stays true until the button is released. The swing animation restarts
+                // every frame while it is held; its sound starts once, on the first frame.
                 Atacando = true;
-                Ataqueiniciado = true;
                 
                 if(Cambiodearma < 1.5f)
                 {
@@ -530,8 +533,11 @@ public class NMC : MonoBehaviour
                    // everything above 3 goes to the fourth.
                    if(Ataquealeatorio <= 1)
                    {
-                        Audio.clip = Espada1;
-                        Audio.Play();
+                        if(Ataqueiniciado == false)
+                        {
+                            Audio.clip = Espada1;
+                            Audio.Play();
+                        }
                        if(Derecha == true)
                        {
                            AN.Play("EspadazoD1");
@@ -543,8 +549,11 @@ public class NMC : MonoBehaviour
                    }
                    if(Ataquealeatorio <= 2  &&  Ataquealeatorio > 1)
                    {
-                        Audio.clip = Espada2;
-                        Audio.Play();
+                        if(Ataqueiniciado == false)
+                        {
+                            Audio.clip = Espada2;
+                            Audio.Play();
+                        }
                        if(Derecha == true)
                        {
                            AN.Play("EspadazoD2");
@@ -556,8 +565,11 @@ public class NMC : MonoBehaviour
                    }
                    if(Ataquealeatorio <= 3 &&  Ataquealeatorio > 2)
                    {
-                        Audio.clip = Espada3;
-                        Audio.Play();
+                        if(Ataqueiniciado == false)
+                        {
+                            Audio.clip = Espada3;
+                            Audio.Play();
+                        }
                        if(Derecha == true)
                        {
                            AN.Play("EspadazoD3");
@@ -569,8 +581,11 @@ public class NMC : MonoBehaviour
                    }
                    if(Ataquealeatorio > 3)
                    {
-                        Audio.clip = Espada4;
-                        Audio.Play();
+                        if(Ataqueiniciado == false)
+                        {
+                            Audio.clip = Espada4;
+                            Audio.Play();
+                        }
                        if(Derecha == true)
                        {
                            AN.Play("EspadazoD4");
@@ -581,7 +596,7 @@ public class NMC : MonoBehaviour
                        }
                    }
                 }
-                
+                Ataqueiniciado = true;
                 
 
             }

@@ -42,6 +42,18 @@ public class PlayerTests : Scene
         Engine.Touch(conde, Obj("Suelo", "Suelo"));
         Tap(KeyCode.W);
         Assert.Equal(30, body.velocity.y);
+
+        // F held into a jump and let go in the air: after landing, D runs with the run pose.
+        Engine.Touch(conde, Obj("Suelo", "Suelo"));
+        Engine.Press(KeyCode.F);
+        Engine.Step(0.02f);
+        Tap(KeyCode.W);
+        Engine.Release(KeyCode.F);
+        Engine.Step(0.02f);
+        Engine.Touch(conde, Obj("Suelo", "Suelo"));
+        Engine.Press(KeyCode.D);
+        Engine.Step(0.02f);
+        Assert.Equal("EspadaCorriendoDerecha", pose.state);
     }
 
     [Fact]
@@ -120,6 +132,10 @@ public class PlayerTests : Scene
         Assert.StartsWith("EspadazoD", pose.state);
         Assert.True(audio.isPlaying);
         Assert.Same(nmc.Espada1, audio.clip);
+        var swing = audio.clip;
+        nmc.Espada1 = nmc.Espada2 = nmc.Espada3 = nmc.Espada4 = new AudioClip();
+        Engine.Step(0.02f);
+        Assert.Same(swing, audio.clip);
         nmc.DejandodeestarPresionandoBotonAtacar();
         Engine.Step(0.02f);
 
@@ -129,6 +145,8 @@ public class PlayerTests : Scene
         Assert.Equal("DisparoD", pose.state);
         Run(0.3f);
         Assert.Equal("DtansD", pose.state);
+        nmc.Cambioarma();
+        Assert.Equal("HachaDerecha", pose.state);
     }
 
     [Fact]
