@@ -105,6 +105,7 @@ void OnTriggerEnter2D(Collider2D O)
           Duraciondeaccion=Random .Range (0f ,10f);
           Accionalazar=Random .Range (0f ,3f);
           Contador =0; 
+          Contadordecaminata =0;
         }
 
        AN.Play("ConejoDerecha");
@@ -124,6 +125,7 @@ void OnTriggerEnter2D(Collider2D O)
           Duraciondeaccion=Random .Range (0f ,10f);
           Accionalazar=Random .Range (0f ,3f);
           Contador =0; 
+          Contadordecaminata =0;
         }
        RB.velocity = new Vector2 (-VelocidadenX,0);
        AN.Play("ConejoIzquierda");

@@ -25,7 +25,7 @@ public class GranjaS : MonoBehaviour {
 	     {
 	      AN.Play("Granja2");
 	     Audio .Play();
-	     Audiotocado =true;
+	     Audiotocado =false;
 	     // Moving to 7 stops the branch from replaying the sound every frame.
 	     Nivel =7;
 	     }
@@ -33,7 +33,7 @@ public class GranjaS : MonoBehaviour {
 	     {
 	      AN.Play("Granja3");
 	     Audio .Play();
-	     Audiotocado =true;
+	     Audiotocado =false;
 	     Nivel =7;
 	     }
 	   if (Nivel==4)

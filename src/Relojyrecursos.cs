@@ -270,7 +270,7 @@ public class Relojyrecursos : MonoBehaviour {
 		
 			if(Niveldemejora==4){
 				
-				valorfinal=200-(Contadorparaconejear=Contadorparaconejear+1*Time.deltaTime);
+				valorfinal=200-Contadorparaconejear;
 				
 				Informacionmaderaytiempo.text=valorfinal.ToString("0");
 				

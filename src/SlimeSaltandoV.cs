@@ -20,7 +20,7 @@ public class SlimeSaltandoV : MonoBehaviour
         AN = GetComponent<Animator>();
         VelocidadenY = 20;
         Jugador = GameObject.Find("Conde");
-        // One or two hits kill it, depending on the draw.
+        // One to three hits kill it, depending on the draw.
         Vida = Random.Range(1f, 3f);
     }
     private void OnTriggerEnter2D(Collider2D O)
