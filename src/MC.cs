@@ -515,13 +515,6 @@ public class MC : MonoBehaviour {
 		
 		
 		
-		// The selector does not rest at 3: Q wraps it back to 1 at once.
-		if(Cambiodearma>2.9){
-			
-			Cambiodearma=1;
-			
-		}
-		
 		
 		if(Input.GetKeyDown(KeyCode.Q)){
 			

@@ -299,10 +299,6 @@ public class MovimientoZC : MonoBehaviour
 
         }
         //Cambio de arma 
-        if(Cambiodearma > 2.9f)
-        {
-            Cambiodearma = 1;
-        }
         if(Input.GetKeyDown(KeyCode.Q))
         {
             // Cambiodearma goes 1 → 2, and from the sword back to 1 with the axe pose.

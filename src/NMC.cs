@@ -501,12 +501,6 @@ public class NMC : MonoBehaviour
                 }
                 AlzadoI = false;
             }
-            //Cambio de arma 
-        if(Cambiodearma > 2.5f)
-        {
-            Cambiodearma = 1;
-        }
-            
 
             //Para el ataque 
 
