@@ -193,13 +193,14 @@ public class NMC : MonoBehaviour
 
     /// <summary>
     /// A new random swing is drawn on every press, so each attack can use a different sword
-    /// animation and sound.
+    /// animation and sound, and each press starts its sound once.
     /// </summary>
     public void PresionandoBotonAtacar()
     {
         Ataquealeatorio = Random.Range(0f,7f);
         Atacando = true;
         AlzadoAtacar = false;
+        Ataqueiniciado = false;
     }
 
     public void DejandodeestarPresionandoBotonAtacar()

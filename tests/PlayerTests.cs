@@ -136,6 +136,14 @@ public class PlayerTests : Scene
         nmc.Espada1 = nmc.Espada2 = nmc.Espada3 = nmc.Espada4 = new AudioClip();
         Engine.Step(0.02f);
         Assert.Same(swing, audio.clip);
+        // Held into a jump, let go and pressed again in the air: the swing on landing has its sound.
+        nmc.Presionandoteclasaltar();
+        Engine.Step(0.02f);
+        nmc.DejandodeestarPresionandoBotonAtacar();
+        nmc.PresionandoBotonAtacar();
+        nmc.Espada1 = nmc.Espada2 = nmc.Espada3 = nmc.Espada4 = new AudioClip();
+        Hit(suelo, conde);
+        Assert.Same(nmc.Espada1, audio.clip);
         nmc.DejandodeestarPresionandoBotonAtacar();
         Engine.Step(0.02f);
 
