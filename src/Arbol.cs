@@ -6,7 +6,7 @@ using System.Collections; using System.Collections.Generic; using UnityEngine;
 public class Arbol : MonoBehaviour
 {
     private float Vida;
-    private float Probabilidaddecarne;
+    private float Probabilidaddemadera;
     private Rigidbody2D RB;
     public GameObject MaderaZZZZ;
     private AudioSource Audio;
@@ -14,7 +14,7 @@ public class Arbol : MonoBehaviour
     void Start()
     {
         Vida = 5;
-        Probabilidaddecarne = Random.Range(0f,3f);
+        Probabilidaddemadera = Random.Range(0f,3f);
         RB = GetComponent<Rigidbody2D>();
         Audio = GetComponent<AudioSource>();
 
@@ -34,17 +34,17 @@ public class Arbol : MonoBehaviour
         {
             // A roll of 0–1 gives one wood, 1–2 gives two, over 2 gives three. A roll of exactly 0
             // gives none.
-            if(Probabilidaddecarne <= 1 &&  Probabilidaddecarne > 0)
+            if(Probabilidaddemadera <= 1 &&  Probabilidaddemadera > 0)
             {
                 Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
             }
-            if(Probabilidaddecarne <= 2 &&  Probabilidaddecarne > 1)
+            if(Probabilidaddemadera <= 2 &&  Probabilidaddemadera > 1)
             {
                 Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
                 Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
 
             }
-            if(Probabilidaddecarne > 2)
+            if(Probabilidaddemadera > 2)
             {
                 Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
                 Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);

@@ -11,14 +11,14 @@ public class ArbolGrande : MonoBehaviour
     public GameObject MaderaZZZZ;
     private AudioSource Audio;
     private float Contadordemadera;
-    private GameObject Paredddd;
+    private GameObject Pared;
     // Start is called before the first frame update
     void Start()
     {
         Vida = Random.Range(5f,10f);
         RB = GetComponent<Rigidbody2D>();
         Audio = GetComponent<AudioSource>();
-        Paredddd = GameObject.Find("Par");
+        Pared = GameObject.Find("Par");
     }
     void OnTriggerEnter2D(Collider2D O)
     {
@@ -47,7 +47,7 @@ public class ArbolGrande : MonoBehaviour
         // with the tree.
         if(Contadordemadera > 10)
         {
-            Destroy(Paredddd);
+            Destroy(Pared);
             Destroy(gameObject);
         }
     }

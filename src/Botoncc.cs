@@ -40,9 +40,9 @@ public class Botoncc : MonoBehaviour {
 			
 			AN.Play ("EN");
 			
-			GZomBomba UY=this.Puerta.GetComponent<GZomBomba>();
+			GZomBomba ScriptGZomBomba=this.Puerta.GetComponent<GZomBomba>();
 			
-			UY.Iniciado=true;
+			ScriptGZomBomba.Iniciado=true;
 			
 			Destroy(P);
 			

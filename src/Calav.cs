@@ -39,9 +39,9 @@ public class Calav : MonoBehaviour
         {
             AN.Play("1");
             // Needs an object named "ME" carrying MEMORIA2, which holds the stored count.
-            MEMORIA2 s = Memoria.GetComponent<MEMORIA2>();
-            s.E = s.E += 1;
-            E = s.E;
+            MEMORIA2 ScriptMEMORIA2 = Memoria.GetComponent<MEMORIA2>();
+            ScriptMEMORIA2.E = ScriptMEMORIA2.E += 1;
+            E = ScriptMEMORIA2.E;
             Numerodevecesmuerto.text = E.ToString("0");
             Contador = 0;
             // Cleared so each set of Iniciado counts one defeat.

@@ -17,7 +17,7 @@ public class DetCieera : MonoBehaviour {
 	private bool TocandoBarrera;
 	
 	private GameObject Madera;
-	private GameObject Picos;
+	private GameObject Cierra;
 
 	// Use this for initialization
 	void Start () 
@@ -26,7 +26,7 @@ public class DetCieera : MonoBehaviour {
 	  Maderanecesaria=15;
 	  TocandoBarrera=false;
 	  Madera =GameObject.Find("Mad");
-	  Picos =GameObject.Find("Cierra");
+	  Cierra =GameObject.Find("Cierra");
 	}
 	
 void OnTriggerEnter2D (Collider2D O)
@@ -76,9 +76,9 @@ public void Usarmadera ()
 	if (Maderanecesaria <=0)
 	    {
 		TocandoBarrera =false;
-		Ccierra ScripScriptCcierra;
-		ScripScriptCcierra =Picos.GetComponent<Ccierra>();
-		ScripScriptCcierra.Activa =true;
+		Ccierra ScriptCcierra;
+		ScriptCcierra =Cierra.GetComponent<Ccierra>();
+		ScriptCcierra.Activa =true;
 		Destroy(this .gameObject);
 	    }
 	}

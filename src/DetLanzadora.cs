@@ -17,7 +17,7 @@ public class DetLanzadora : MonoBehaviour
 	private bool TocandoBarrera;
 	
 	private GameObject Madera;
-	private GameObject Picos;
+	private GameObject Lanzadora;
 
 	// Use this for initialization
 	void Start () 
@@ -26,7 +26,7 @@ public class DetLanzadora : MonoBehaviour
 	  Maderanecesaria=50;
 	  TocandoBarrera=false;
 	  Madera =GameObject.Find("Mad");
-	  Picos =GameObject.Find("Dardosz");
+	  Lanzadora =GameObject.Find("Dardosz");
 	}
 	
 void OnTriggerEnter2D (Collider2D O)
@@ -75,9 +75,9 @@ public void Usarmadera ()
 	if (Maderanecesaria <=0)
 	    {
 		TocandoBarrera =false;
-		Dardos ScripScriptCcierra;
-		ScripScriptCcierra =Picos.GetComponent<Dardos>();
-		ScripScriptCcierra.Activa =true;
+		Dardos ScriptDardos;
+		ScriptDardos =Lanzadora.GetComponent<Dardos>();
+		ScriptDardos.Activa =true;
 		Destroy(this .gameObject);
 	    }
 	}

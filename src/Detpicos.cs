@@ -74,9 +74,9 @@ public void Usarmadera ()
 	if (Maderanecesaria <=0)
 	    {
 		TocandoBarrera =false;
-		Estaca ScripScriptCcierra;
-		ScripScriptCcierra =Picos.GetComponent<Estaca>();
-		ScripScriptCcierra.Activa =true;
+		Estaca ScriptEstaca;
+		ScriptEstaca =Picos.GetComponent<Estaca>();
+		ScriptEstaca.Activa =true;
 		Destroy(this .gameObject);
 	    }
 	}

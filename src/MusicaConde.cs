@@ -104,9 +104,9 @@ public class MusicaConde : MonoBehaviour {
 			// Mustocada makes this start-up block run only once, on the first frame after entry.
 			if(Mustocada==false){
 				
-				GenZhi UI=GZ.GetComponent<GenZhi>();
+				GenZhi ScriptGenZhi=GZ.GetComponent<GenZhi>();
 				
-				UI.Iniciodos=true;
+				ScriptGenZhi.Iniciodos=true;
 				
 				
 				Piez PZ=Pieataque.GetComponent<Piez>();

@@ -24,9 +24,9 @@ public class MusicaIglesia : MonoBehaviour {
 		
 		if(O.gameObject.tag == "Character"){
 			
-			Ccon tyui=Catedratico.GetComponent<Ccon>();
+			Ccon ScriptCcon=Catedratico.GetComponent<Ccon>();
 			
-			tyui.Inicio=true;
+			ScriptCcon.Inicio=true;
 			
 			Instantiate(MB);
 			

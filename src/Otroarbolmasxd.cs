@@ -6,7 +6,7 @@ using System.Collections; using System.Collections.Generic; using UnityEngine;
 public class Otroarbolmasxd : MonoBehaviour
 {
     private float Vida;
-    private float Probabilidaddecarne;
+    private float Probabilidaddemadera;
     private Rigidbody2D RB;
     public GameObject MaderaZZZZ;
     private AudioSource Audio;
@@ -15,7 +15,7 @@ public class Otroarbolmasxd : MonoBehaviour
     {
         Vida = 5;
         // Always at least 1, so the drop check below is always true.
-        Probabilidaddecarne = Random.Range(1f,3f);
+        Probabilidaddemadera = Random.Range(1f,3f);
         RB = GetComponent<Rigidbody2D>();
         Audio = GetComponent<AudioSource>();
     }
@@ -35,7 +35,7 @@ public class Otroarbolmasxd : MonoBehaviour
     {
         if(Vida <= 0)
         {
-            if(Probabilidaddecarne > 0)
+            if(Probabilidaddemadera > 0)
             {
                 Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
             }

@@ -109,10 +109,10 @@ public class Relojyrecursos : MonoBehaviour {
 		
 		
 		
-		ContadorMadera RO=Fuentemadera.GetComponent<ContadorMadera>();
+		ContadorMadera ScriptContadorMadera=Fuentemadera.GetComponent<ContadorMadera>();
 		
 		
-		if(RO.Madera>0.5f){
+		if(ScriptContadorMadera.Madera>0.5f){
 			
 			if(Maderanecesaria>0.5f){
 				
@@ -120,11 +120,11 @@ public class Relojyrecursos : MonoBehaviour {
 					
 					Maderanecesaria=Maderanecesaria-1;
 					
-					RO.Madera=RO.Madera-1f;
+					ScriptContadorMadera.Madera=ScriptContadorMadera.Madera-1f;
 					
 					Audio.Play();
 					
-					RO.Aumentodemadera=true;
+					ScriptContadorMadera.Aumentodemadera=true;
 					
 				}
 				
@@ -176,9 +176,9 @@ public class Relojyrecursos : MonoBehaviour {
 					
 					AN.Play ("RecursoFuera");
 					
-					GranjaS IU=GranjaZ.GetComponent<GranjaS>();
+					GranjaS ScriptGranjaS=GranjaZ.GetComponent<GranjaS>();
 					
-					IU.Nivel=2;
+					ScriptGranjaS.Nivel=2;
 					
 					Contadorparavolveraconstruir=25;
 					
@@ -212,9 +212,9 @@ public class Relojyrecursos : MonoBehaviour {
 					
 					AN.Play ("RecursoFuera");
 					
-					GranjaS IU=GranjaZ.GetComponent<GranjaS>();
+					GranjaS ScriptGranjaS=GranjaZ.GetComponent<GranjaS>();
 					
-					IU.Nivel=3;
+					ScriptGranjaS.Nivel=3;
 					
 					Contadorparavolveraconstruir=25;
 					
@@ -248,9 +248,9 @@ public class Relojyrecursos : MonoBehaviour {
 					
 					AN.Play("Reloj");
 					
-					GranjaS IU=GranjaZ.GetComponent<GranjaS>();
+					GranjaS ScriptGranjaS=GranjaZ.GetComponent<GranjaS>();
 					
-					IU.Nivel=4;
+					ScriptGranjaS.Nivel=4;
 					
 					Contadorparavolveraconstruir=25;
 					

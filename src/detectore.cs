@@ -29,8 +29,8 @@ public class detectore : MonoBehaviour {
     {
         if (O.gameObject.tag == "Character")
         {
-            Demokratos x = Demokratoz.GetComponent<Demokratos>();
-            x.Inicio = true;
+            Demokratos ScriptDemokratos = Demokratoz.GetComponent<Demokratos>();
+            ScriptDemokratos.Inicio = true;
             Piedriniz = true;
         }
     }
