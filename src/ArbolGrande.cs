@@ -34,9 +34,8 @@ public class ArbolGrande : MonoBehaviour
     {
         if(Vida <= 0)
         {
-            GameObject YO = MaderaZZZZ;
             RB.position = new Vector2(RB.position.x - 15, RB.position.y);
-            Instantiate(YO, RB.position, Quaternion.identity);
+            Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
             Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
             Instantiate(MaderaZZZZ, RB.position, Quaternion.identity);
             Contadordemadera++;

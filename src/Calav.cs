@@ -40,7 +40,7 @@ public class Calav : MonoBehaviour
             AN.Play("1");
             // Needs an object named "ME" carrying MEMORIA2, which holds the stored count.
             MEMORIA2 ScriptMEMORIA2 = Memoria.GetComponent<MEMORIA2>();
-            ScriptMEMORIA2.E = ScriptMEMORIA2.E += 1;
+            ScriptMEMORIA2.E += 1;
             E = ScriptMEMORIA2.E;
             Numerodevecesmuerto.text = E.ToString("0");
             Contador = 0;
