@@ -647,8 +647,7 @@ public class NMC : MonoBehaviour
             TeclasT2 = 0;
         }
 
-        // numerorandomtomado is only ever set false in the shown code, so this reset does not
-        // fire.
+        // numerorandomtomado is only ever set false in this script, so this reset does not fire.
         if(Ataqueiniciado == true && numerorandomtomado == true)
         {
             Ataqueiniciado = false;

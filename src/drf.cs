@@ -9,7 +9,7 @@ public class drf : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // The same five-second... 25 second timer is re-armed every frame.
+        // The 25-second timer is re-armed every frame.
         Destroy(gameObject,25);
 	}
 }
